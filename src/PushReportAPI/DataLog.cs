@@ -206,7 +206,7 @@ namespace PushReportAPI
 
             // One folder per day named like "dd-MMM-yyyy"; the month abbreviation follows the
             // current culture. Nothing here catches IO errors, so they reach the caller.
-            string strfilepath = System.AppDomain.CurrentDomain.BaseDirectory + "ApiLog\\" + DateTime.Now.ToString("dd-MMM-yyyy") + "\\";
+            string strfilepath = System.AppDomain.CurrentDomain.BaseDirectory + "/ApiLog/" + DateTime.Now.ToString("dd-MMM-yyyy") + "/";
 
             if (File.Exists(strfilepath + "Log.txt"))
             {
