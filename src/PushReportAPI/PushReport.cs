@@ -58,6 +58,7 @@ namespace PushReportAPI
                 return;
             }
             string strHeader = "Bearer " + objLogin.Response.AuthToken;
+            string strUrl = Util.getApp("PushReportUrl");
 
             DataTable dtReport = Util.getDT("SELECT ID, crNo, facilityId, episodeCode, patName, reqNo, testDate, reportData FROM report WHERE IsPushed = 0 ORDER BY ID");
             DataTable dtTest = Util.getDT("SELECT t.ReportID, t.testCode, t.testName, t.vialNo, t.testStatus, t.testRejectReason FROM report_test t INNER JOIN report r ON r.ID = t.ReportID WHERE r.IsPushed = 0 ORDER BY t.ID");
@@ -90,8 +91,8 @@ namespace PushReportAPI
                     }
 
                     string strBody = JsonConvert.SerializeObject(objReport);
-                    string strReply = post(Util.getApp("PushReportUrl"), strHeader, strBody);
-                    dl.ApiLog(Util.getApp("PushReportUrl"), "Authorization: " + strHeader, strBody, strReply);
+                    string strReply = post(strUrl, strHeader, strBody);
+                    dl.ApiLog(strUrl, "Authorization: " + strHeader, strBody, strReply);
 
                     responsebody objReply = JsonConvert.DeserializeObject<responsebody>(strReply);
                     if (objReply.success == "true")
