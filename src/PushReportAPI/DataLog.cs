@@ -141,12 +141,21 @@ namespace PushReportAPI
 
                             string[] strRecord = Fecthstatus[i].Split(',');
                             DataRow dr = dt.NewRow();
+                            string strColumn = "";
                             for (int j = 0; j < strRecord.Length; j++)
                             {
+                                // A piece that does not start with a column name and ':' is the rest
+                                // of the previous value, which held a ','.
+                                if (strColumn != "" && (strRecord[j].IndexOf(':') < 0 || !dt.Columns.Contains(strRecord[j].Split(':')[0])))
+                                {
+                                    dr[strColumn] = dr[strColumn] + "," + strRecord[j];
+                                    continue;
+                                }
                                 // Only the first ':' separates name from value, so "Time:10:30"
-                                // sets Time to "10:30". An unknown column name throws; the empty
-                                // catch below swallows it, and rows added before it stay in dt.
-                                dr[strRecord[j].Split(':')[0]] = strRecord[j].Split(new char[] { ':' }, 2)[1];
+                                // sets Time to "10:30". An unknown first column name throws; the
+                                // empty catch below swallows it, and rows added before it stay in dt.
+                                strColumn = strRecord[j].Split(':')[0];
+                                dr[strColumn] = strRecord[j].Split(new char[] { ':' }, 2)[1];
                             }
                             dt.Rows.Add(dr);
                             // Marks the added rows Unchanged, so they do not show up as new in

@@ -28,7 +28,12 @@ namespace PushReportAPI
         }
         public static void setApp(string strKey, string strValue)//FUNCTION TO WRITE CONFIG VALUE
         {
-            ConfigurationManager.AppSettings.Set(strKey, strValue);
+            // AppSettings is read-only, so the value is written to the program's config file.
+            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            if (config.AppSettings.Settings[strKey] == null) config.AppSettings.Settings.Add(strKey, strValue);
+            else config.AppSettings.Settings[strKey].Value = strValue;
+            config.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("appSettings");
         }
         public static string getHash()
         {
@@ -221,7 +226,7 @@ namespace PushReportAPI
         }
         public static DateTime GetMinDateTime()
         {
-            return DateTime.Parse("01/jan/0001");
+            return DateTime.MinValue;
         }
 
         public static string GetString(object obj)
