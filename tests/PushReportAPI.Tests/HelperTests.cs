@@ -1,5 +1,6 @@
 #region using
 using System;
+using System.Configuration;
 using System.Data;
 using System.Globalization;
 using System.Threading;
@@ -31,13 +32,14 @@ namespace PushReportAPI.Tests
         }
 
         [Fact]
-        public void SetAppStoresValueThatGetAppReads()
+        public void SetAppWritesValueToConfigFile()
         {
             string strValue = DateTime.Now.Ticks.ToString();
 
             Util.setApp("TestValue", strValue);
 
-            Assert.Equal(strValue, Util.getApp("TestValue"));
+            Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+            Assert.Equal(strValue, config.AppSettings.Settings["TestValue"].Value);
         }
 
         [Fact]
