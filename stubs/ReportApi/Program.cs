@@ -16,7 +16,6 @@ namespace ReportApi
     static class Program
     {
         static HashSet<string> tokens = new HashSet<string>();
-        static List<PushReportData> reports = new List<PushReportData>();
 
         static void Main()
         {
@@ -84,7 +83,6 @@ namespace ReportApi
             {
                 return new responsebody { success = "false", message = "Report is missing " + string.Join(", ", missing) };
             }
-            reports.Add(report);
             Console.WriteLine("Report " + report.reqNo + " crNo " + report.crNo + " tests " + string.Join(", ", report.testCode_arr.Select(t => t.testCode)));
             return new responsebody { success = "true", message = "Report " + report.reqNo + " received with " + report.testCode_arr.Count + " tests" };
         }

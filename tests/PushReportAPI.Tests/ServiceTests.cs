@@ -20,8 +20,8 @@ namespace PushReportAPI.Tests
             string strReqNo = "TEST-" + DateTime.Now.Ticks;
             string strStartLog = strBase + "/DataLog/" + DateTime.Now.ToString("yyyyMMdd") + "_Start.txt";
             File.Delete(strStartLog);
-            execute("DELETE t FROM report_test t INNER JOIN report r ON r.ID = t.ReportID WHERE r.reqNo LIKE 'TEST-%'");
-            execute("DELETE FROM report WHERE reqNo LIKE 'TEST-%'");
+            Util.exeQuery("DELETE t FROM report_test t INNER JOIN report r ON r.ID = t.ReportID WHERE r.reqNo LIKE 'TEST-%'");
+            Util.exeQuery("DELETE FROM report WHERE reqNo LIKE 'TEST-%'");
             long lngWithoutTests = insertReport(strReqNo + "-B");
             long lngWithTests = insertReport(strReqNo + "-A", "HB", "GLU");
 
@@ -59,14 +59,6 @@ namespace PushReportAPI.Tests
         {
             conn.Open();
             return new MySqlCommand(strSql, conn);
-        }
-
-        private static void execute(string strSql)
-        {
-            using (MySqlConnection conn = Util.GetMySqlCon())
-            {
-                command(conn, strSql).ExecuteNonQuery();
-            }
         }
 
         private static long insertReport(string strReqNo, params string[] testCodes)
