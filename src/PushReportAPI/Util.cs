@@ -262,7 +262,7 @@ namespace PushReportAPI
             // A trailing single hex digit is ignored by this bound.
             for (int i = 0; i <= hexString.Length - 2; i += 2)
             {
-                sb.Append(Convert.ToString(Convert.ToChar(int.Parse(hexString.Substring(i, 2), System.Globalization.NumberStyles.HexNumber))));
+                sb.Append(Convert.ToChar(int.Parse(hexString.Substring(i, 2), System.Globalization.NumberStyles.HexNumber)));
             }
             return sb.ToString();
         }
@@ -274,10 +274,9 @@ namespace PushReportAPI
             // ascii string converting to hex string
             foreach (char c in asciiString)
             {
-                var tmp = (int)c;
                 // Characters above 0xFF give more than two digits, so the result no longer splits
                 // into pairs for HexString2Ascii.
-                hex += string.Format("{0:x2}", Convert.ToUInt32(tmp.ToString()));
+                hex += string.Format("{0:x2}", (int)c);
                
             }
            
