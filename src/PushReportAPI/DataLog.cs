@@ -132,14 +132,14 @@ namespace PushReportAPI
                 // With no file for today, dt comes back unchanged.
                 if (File.Exists(filepath))
                 {
-                    string[] Fecthstatus = File.ReadAllLines(filepath);
+                    string[] strLines = File.ReadAllLines(filepath);
 
-                    for (int i = 0; i < Fecthstatus.Length; i++)
+                    for (int i = 0; i < strLines.Length; i++)
                     {
-                        if (Fecthstatus[i].Trim() != "")
+                        if (strLines[i].Trim() != "")
                         {
 
-                            string[] strRecord = Fecthstatus[i].Split(',');
+                            string[] strRecord = strLines[i].Split(',');
                             DataRow dr = dt.NewRow();
                             string strColumn = "";
                             for (int j = 0; j < strRecord.Length; j++)
