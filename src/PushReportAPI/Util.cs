@@ -51,14 +51,14 @@ namespace PushReportAPI
          
 
             MySqlConnection conn = new MySqlConnection(getConString());
-            MySqlCommand OleCmd = new MySqlCommand();
-            OleCmd.CommandText = qstr;
-            OleCmd.CommandType = CommandType.Text;
-            OleCmd.Connection = conn;
+            MySqlCommand cmd = new MySqlCommand();
+            cmd.CommandText = qstr;
+            cmd.CommandType = CommandType.Text;
+            cmd.Connection = conn;
             conn.Open();
             try
             {
-                OleCmd.ExecuteNonQuery();
+                cmd.ExecuteNonQuery();
             }
             finally
             {
@@ -76,11 +76,11 @@ namespace PushReportAPI
         {
          
 
-            MySqlCommand OleCmd = new MySqlCommand();
-            OleCmd.CommandText = qstr;
-            OleCmd.CommandType = CommandType.Text;
-            OleCmd.Connection = conn;
-            OleCmd.ExecuteNonQuery();        
+            MySqlCommand cmd = new MySqlCommand();
+            cmd.CommandText = qstr;
+            cmd.CommandType = CommandType.Text;
+            cmd.Connection = conn;
+            cmd.ExecuteNonQuery();        
         }
         public static DataSet getDS(string qstr)//RETURN A DATASET FOR SPECIDIC SQL QUERY
         {
@@ -125,25 +125,25 @@ namespace PushReportAPI
         /// </summary>
         public static void exeTnx(MySqlTransaction tnx, string qstr)
         {
-            MySqlCommand OleCmd = new MySqlCommand();
-            OleCmd.CommandText = qstr;
-            OleCmd.Connection = tnx.Connection;
-            OleCmd.Transaction = tnx;
-            OleCmd.CommandType = CommandType.Text;
-            OleCmd.ExecuteNonQuery();
+            MySqlCommand cmd = new MySqlCommand();
+            cmd.CommandText = qstr;
+            cmd.Connection = tnx.Connection;
+            cmd.Transaction = tnx;
+            cmd.CommandType = CommandType.Text;
+            cmd.ExecuteNonQuery();
         }
         public static string exeScalar(string qstr)//EXECUT A SQL SCALAR
         {
             MySqlConnection conn = new MySqlConnection(getConString());
-            MySqlCommand OleCmd = new MySqlCommand();
-            OleCmd.CommandText = qstr;
-            OleCmd.CommandType = CommandType.Text;
-            OleCmd.Connection = conn;
+            MySqlCommand cmd = new MySqlCommand();
+            cmd.CommandText = qstr;
+            cmd.CommandType = CommandType.Text;
+            cmd.Connection = conn;
             conn.Open();
             string res = "";
             try
             {
-                res = GetString(OleCmd.ExecuteScalar());
+                res = GetString(cmd.ExecuteScalar());
             }
             finally
             {
@@ -163,24 +163,24 @@ namespace PushReportAPI
         /// </summary>
         public static string exeScalar(string qstr, MySqlConnection conn)//EXECUT A SQL SCALAR
         {
-            MySqlCommand OleCmd = new MySqlCommand();
-            OleCmd.CommandText = qstr;
-            OleCmd.CommandType = CommandType.Text;
-            OleCmd.Connection = conn;
+            MySqlCommand cmd = new MySqlCommand();
+            cmd.CommandText = qstr;
+            cmd.CommandType = CommandType.Text;
+            cmd.Connection = conn;
             conn.Open();
-            return GetString(OleCmd.ExecuteScalar());
+            return GetString(cmd.ExecuteScalar());
         }
         public static string exeScalarTnx(MySqlTransaction tnx, string qstr)//EXECUT A SQL SCALAR
         {
-            MySqlCommand OleCmd = new MySqlCommand();
+            MySqlCommand cmd = new MySqlCommand();
 
-            OleCmd.CommandText = qstr;
-            OleCmd.Connection = tnx.Connection;
-            OleCmd.Transaction = tnx;
-            OleCmd.CommandType = CommandType.Text;
+            cmd.CommandText = qstr;
+            cmd.Connection = tnx.Connection;
+            cmd.Transaction = tnx;
+            cmd.CommandType = CommandType.Text;
             // A query with no row makes ExecuteScalar return null, so this throws instead of
             // returning "" as exeScalar does.
-            return OleCmd.ExecuteScalar().ToString();
+            return cmd.ExecuteScalar().ToString();
 
         }
         //************************************************************
