@@ -1,6 +1,5 @@
 #region using
 using System;
-using System.Data.SqlClient;
 using System.ServiceProcess;
 #endregion
 

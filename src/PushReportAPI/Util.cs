@@ -9,7 +9,6 @@ using MySql.Data.MySqlClient;
 
 using System.IO;
 
-using System.Net.Mail;
 
 
 
